@@ -38,10 +38,26 @@ namespace TORRIVAN.Tests
 
         public bool Printed(string text)
         {
+            return Count(text) > 0;
+        }
+
+        public int Count(string text)
+        {
             lock (output)
             {
-                return output.Any(line => line.Contains(text));
+                return output.Count(line => line.Contains(text));
             }
+        }
+
+        /// <summary>Stops the stand-in, so the port stays but nothing answers.</summary>
+        public void Pause()
+        {
+            Signal("STOP");
+        }
+
+        private void Signal(string name)
+        {
+            Process.Start("kill", "-" + name + " " + process.Id).WaitForExit();
         }
 
         public static void WaitFor(Func<bool> condition, int seconds = 20)
@@ -58,7 +74,8 @@ namespace TORRIVAN.Tests
         public void Dispose()
         {
             // SIGTERM lets the stand-in remove its link.
-            Process.Start("kill", process.Id.ToString()).WaitForExit();
+            Signal("TERM");
+            Signal("CONT");
             process.WaitForExit();
             File.Delete(FlashFile);
         }
