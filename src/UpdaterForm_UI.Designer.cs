@@ -50,7 +50,10 @@ namespace TORRIVAN
 			this.textBoxStatus = new System.Windows.Forms.TextBox();
 			this.checkBoxExpertSettings = new System.Windows.Forms.CheckBox();
 			this.passwort = new System.Windows.Forms.TextBox();
+			this.menuStrip = new System.Windows.Forms.MenuStrip();
+			this.StripMenuAbout = new System.Windows.Forms.ToolStripMenuItem();
 			((System.ComponentModel.ISupportInitialize)(this.pictureBoxLogo)).BeginInit();
+			this.menuStrip.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// buttonUpdate
@@ -270,6 +273,23 @@ namespace TORRIVAN
 			this.passwort.Click += new System.EventHandler(this.passwort_Click);
 			this.passwort.TextChanged += new System.EventHandler(this.passwort_TextChanged);
 			// 
+			// menuStrip
+			// 
+			this.menuStrip.Dock = System.Windows.Forms.DockStyle.Bottom;
+			this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.StripMenuAbout});
+			this.menuStrip.Location = new System.Drawing.Point(0, 420);
+			this.menuStrip.Name = "menuStrip";
+			this.menuStrip.Size = new System.Drawing.Size(528, 24);
+			this.menuStrip.TabIndex = 123;
+			// 
+			// StripMenuAbout
+			// 
+			this.StripMenuAbout.Name = "StripMenuAbout";
+			this.StripMenuAbout.Size = new System.Drawing.Size(52, 20);
+			this.StripMenuAbout.Text = "About";
+			this.StripMenuAbout.Click += new System.EventHandler(this.StripMenuAbout_Click);
+			// 
 			// UpdaterForm
 			// 
 			this.AccessibleName = "TORRIVAN";
@@ -277,6 +297,7 @@ namespace TORRIVAN
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.ClientSize = new System.Drawing.Size(528, 444);
+			this.Controls.Add(this.menuStrip);
 			this.Controls.Add(this.passwort);
 			this.Controls.Add(this.checkBoxExpertSettings);
 			this.Controls.Add(this.textBoxStatus);
@@ -297,6 +318,7 @@ namespace TORRIVAN
 			this.Controls.Add(this.buttonUpdate);
 			this.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(62)))), ((int)(((byte)(120)))), ((int)(((byte)(138)))));
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+			this.MainMenuStrip = this.menuStrip;
 			this.MaximizeBox = false;
 			this.MinimumSize = new System.Drawing.Size(544, 483);
 			this.Name = "UpdaterForm";
@@ -305,6 +327,8 @@ namespace TORRIVAN
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.ConfiguratorForm_FormClosed);
 			this.Load += new System.EventHandler(this.TORRIVAN_updater_all__Load);
 			((System.ComponentModel.ISupportInitialize)(this.pictureBoxLogo)).EndInit();
+			this.menuStrip.ResumeLayout(false);
+			this.menuStrip.PerformLayout();
 			this.ResumeLayout(false);
 			this.PerformLayout();
 
@@ -331,5 +355,7 @@ namespace TORRIVAN
 		private System.Windows.Forms.TextBox textBoxStatus;
 		private System.Windows.Forms.CheckBox checkBoxExpertSettings;
 		private System.Windows.Forms.TextBox passwort;
+		private System.Windows.Forms.MenuStrip menuStrip;
+		private System.Windows.Forms.ToolStripMenuItem StripMenuAbout;
 	}
 }

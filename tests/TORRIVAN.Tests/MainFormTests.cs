@@ -57,6 +57,39 @@ namespace TORRIVAN.Tests
         }
 
         [Fact]
+        public void ConnectWithNoPortChosenFindsTheUsbBox()
+        {
+            using (var box = new Box())
+            {
+                Run(() =>
+                {
+                    var main = new MainForm();
+                    main.Show();
+                    new SerialHost.SerialEventPump(() => new[] { Get<SerialPort>(main, "serialPort1") });
+                    Click(main, "buttonConnect");
+                    WaitFor(() => Get<Label>(main, "labelConnected").Visible);
+                    Assert.Equal(box.Path, Get<SerialPort>(main, "serialPort1").PortName);
+                    Assert.Equal("3.2", Get<Label>(main, "labelVersion").Text);
+                });
+            }
+        }
+
+        [Fact]
+        public void ConnectWithNoPortChosenAndNoUsbDeviceReturnsToIdle()
+        {
+            Run(() =>
+            {
+                var main = new MainForm();
+                main.Show();
+                Click(main, "buttonConnect");
+                WaitForMessage("No device found");
+                Assert.StartsWith("Connection failed, please try to select Com-Port manually", Get<Label>(main, "labelStatus").Text);
+                Assert.True(Get<Button>(main, "buttonConnect").Enabled);
+                Assert.False(Get<ProgressBar>(main, "progressBar").Visible);
+            });
+        }
+
+        [Fact]
         public void RecoveryModeConnectsWithoutReadingVersion()
         {
             using (var box = new Box())

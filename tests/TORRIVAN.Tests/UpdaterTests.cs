@@ -141,5 +141,17 @@ namespace TORRIVAN.Tests
                 File.Delete(damaged);
             }
         }
+
+        [Fact]
+        public void AboutShowsMakersName()
+        {
+            Run(() =>
+            {
+                var form = new UpdaterForm(new MainForm(), new ComConnectionManager());
+                form.Show();
+                Get<ToolStripMenuItem>(form, "StripMenuAbout").PerformClick();
+                WaitForMessage("TORRIVAN GmbH");
+            });
+        }
     }
 }
