@@ -63,11 +63,8 @@ namespace TORRIVAN.Tests
             {
                 Run(() =>
                 {
-                    var main = new MainForm();
-                    main.Show();
-                    new SerialHost.SerialEventPump(() => new[] { Get<SerialPort>(main, "serialPort1") });
-                    Click(main, "buttonConnect");
-                    WaitFor(() => Get<Label>(main, "labelConnected").Visible);
+                    var main = Connect(null);
+                    Assert.True(Get<Label>(main, "labelConnected").Visible);
                     Assert.Equal(box.Path, Get<SerialPort>(main, "serialPort1").PortName);
                     Assert.Equal("3.2", Get<Label>(main, "labelVersion").Text);
                 });
@@ -79,9 +76,7 @@ namespace TORRIVAN.Tests
         {
             Run(() =>
             {
-                var main = new MainForm();
-                main.Show();
-                Click(main, "buttonConnect");
+                var main = Connect(null);
                 WaitForMessage("No device found");
                 Assert.StartsWith("Connection failed, please try to select Com-Port manually", Get<Label>(main, "labelStatus").Text);
                 Assert.True(Get<Button>(main, "buttonConnect").Enabled);

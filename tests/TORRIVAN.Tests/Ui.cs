@@ -88,7 +88,7 @@ namespace TORRIVAN.Tests
 
         /// <summary>
         /// Shows the main window, pumps serial events for its port as stubs/SerialHost does, and
-        /// connects to port as a user does under Advanced settings.
+        /// connects to port as a user does under Advanced settings, or with no port chosen when null.
         /// </summary>
         public static MainForm Connect(string port, bool recoveryMode = false)
         {
@@ -96,8 +96,11 @@ namespace TORRIVAN.Tests
             main.Show();
             new SerialHost.SerialEventPump(() => new[] { Get<System.IO.Ports.SerialPort>(main, "serialPort1") });
             Get<ComConnectionManager>(main, "comManager").recoveryMode = recoveryMode;
-            Get<CheckBox>(main, "checkBoxExpertSettings").Checked = true;
-            Get<ComboBox>(main, "comboBoxSelectPort").Text = port;
+            if (port != null)
+            {
+                Get<CheckBox>(main, "checkBoxExpertSettings").Checked = true;
+                Get<ComboBox>(main, "comboBoxSelectPort").Text = port;
+            }
             Click(main, "buttonConnect");
             WaitFor(() => Get<Label>(main, "labelConnected").Visible || Get<Button>(main, "buttonConnect").Enabled);
             return main;
