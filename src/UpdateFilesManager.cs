@@ -17,6 +17,8 @@ namespace TORRIVAN
 
         private readonly string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), UpdaterForm.appName);
 
+        private string indexPath => Path.Combine(folder, indexFileName);
+
         private string manualSelectedFilePath = "";
 
         /// <summary>
@@ -35,7 +37,7 @@ namespace TORRIVAN
                     string fileName = (string)device.Value["file"];
                     client.DownloadFile(new Uri(server, fileName), Path.Combine(folder, Path.GetFileName(fileName)));
                 }
-                File.WriteAllText(Path.Combine(folder, indexFileName), index);
+                File.WriteAllText(indexPath, index);
             }
         }
 
@@ -49,7 +51,7 @@ namespace TORRIVAN
             {
                 return manualSelectedFilePath;
             }
-            return fileForSignatureExists(signature) ? downloadedFilePath(signature) : "";
+            return downloadedFilePath(signature) ?? "";
         }
 
         /// <summary>
@@ -62,7 +64,7 @@ namespace TORRIVAN
 
         internal bool fileForSignatureExists(string signature)
         {
-            return indexEntry(signature) != null && File.Exists(downloadedFilePath(signature));
+            return downloadedFilePath(signature) != null;
         }
 
         /// <summary>
@@ -79,7 +81,6 @@ namespace TORRIVAN
         /// </summary>
         internal DateTime lastUpdate()
         {
-            string indexPath = Path.Combine(folder, indexFileName);
             if (!File.Exists(indexPath))
             {
                 throw new FileNotFoundException("No firmware files downloaded yet.", indexPath);
@@ -87,14 +88,18 @@ namespace TORRIVAN
             return File.GetLastWriteTime(indexPath);
         }
 
+        /// <summary>
+        /// The downloaded file for the signature, or null when there is none.
+        /// </summary>
         private string downloadedFilePath(string signature)
         {
-            return Path.Combine(folder, Path.GetFileName((string)indexEntry(signature)["file"]));
+            JToken entry = indexEntry(signature);
+            string path = entry == null ? null : Path.Combine(folder, Path.GetFileName((string)entry["file"]));
+            return path != null && File.Exists(path) ? path : null;
         }
 
         private JToken indexEntry(string signature)
         {
-            string indexPath = Path.Combine(folder, indexFileName);
             if (signature == null || !File.Exists(indexPath))
             {
                 return null;
