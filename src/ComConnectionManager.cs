@@ -163,10 +163,9 @@ namespace TORRIVAN
                 var posts = System.IO.Ports.SerialPort.GetPortNames();
                 var ports = searcher.Get().Cast<ManagementBaseObject>().ToList().Select(p => p["Caption"].ToString() + " -> " + p["DeviceID"].ToString());
                 ports.ToList().ForEach(p => Console.WriteLine(p));
-                // Keeps only port names whose device caption also mentions FTDIBUS or USB.
-                // Matching is by substring, so a name like COM1 also matches a caption containing
-                // COM10.
-                return posts.Where(n => ports.Any(s => s.Contains(n) && (s.Contains("FTDIBUS") ||  s.Contains("USB")))).ToList(); 
+                // Keeps only port names whose device caption, "... (COM3)", also mentions FTDIBUS
+                // or USB. The name is matched in its brackets, so COM1 does not match COM10.
+                return posts.Where(n => ports.Any(s => s.Contains("(" + n + ")") && (s.Contains("FTDIBUS") ||  s.Contains("USB")))).ToList(); 
             }
         }
 
@@ -209,6 +208,7 @@ namespace TORRIVAN
             if (!isOpen)
             {
                 serialPort.Open();
+                isOpen = true;
             }
             serialPort.Write(text);
         }
@@ -216,8 +216,9 @@ namespace TORRIVAN
         internal void SetPortName(string portName)
         {
             // The port is closed before renaming, since SerialPort rejects a name change while
-            // open.
+            // open, and the flag follows it so that Open opens the renamed port.
             this.serialPort.Close();
+            isOpen = false;
             this.serialPort.PortName = portName;
             PortName = portName;
         }
@@ -267,7 +268,7 @@ namespace TORRIVAN
                 arduinoThread.Abort();
                 Console.WriteLine("Länge Key: " + DeviceSignature.Length);
                 Progress = 33;
-                ProgressBar(this, EventArgs.Empty);
+                ProgressBar?.Invoke(this, EventArgs.Empty);
 
                 // An empty signature means the first model did not answer, so the second model is
                 // tried.
@@ -301,7 +302,7 @@ namespace TORRIVAN
 
                 Console.WriteLine("Finish Device Signature with: " + DeviceSignature);
                 Progress = 66;
-                ProgressBar(this, EventArgs.Empty);
+                ProgressBar?.Invoke(this, EventArgs.Empty);
 
                 // In recovery mode the board is not queried and connection is reported as
                 // successful at once.
@@ -337,8 +338,7 @@ namespace TORRIVAN
             Console.WriteLine("open port.");
             Open();
             ConnectionObserver observer = new ConnectionObserver();
-            // This observer is never unsubscribed, so each call adds another handler to the
-            // success event.
+            // This observer is unsubscribed after the wait, so calls do not pile up handlers.
             ConnectSuccessfull += observer.Successful;
             Console.WriteLine("send a to board.");
             serialPort.Write("a" + '\n');
@@ -351,6 +351,7 @@ namespace TORRIVAN
                     break;
                 }
             }
+            ConnectSuccessfull -= observer.Successful;
             if(observer.WasSuccessful())
             {
                 // Success is raised again here, after the one raised by dataReceived.

@@ -49,7 +49,7 @@ namespace TORRIVAN
                         break;
                     }
                     Progress = i;
-                            ProgressBar(this, EventArgs.Empty);
+                            ProgressBar?.Invoke(this, EventArgs.Empty);
                 }
                 // Aborts an upload still running after the time limit.
                 arduinoThread.Abort();
@@ -57,8 +57,7 @@ namespace TORRIVAN
             }
             catch (Exception e)
             {
-                // This raises the event directly, so it throws if no failure handler is attached.
-                UpdateFailed(this, e);
+                UpdateFailed?.Invoke(this, e);
             }
 
             Console.WriteLine("End upload section.");
@@ -101,13 +100,13 @@ namespace TORRIVAN
                 // connection manager also fires before this upload success.
                 comConnectionManager.LoadFirmwareVersion();
                 Console.WriteLine("successful upload.");
-                UpdateSuccessfull(this, EventArgs.Empty);
+                UpdateSuccessfull?.Invoke(this, EventArgs.Empty);
             }
             catch (Exception e)
             {
                 // These events run on the upload thread, so user interface handlers must marshal
                 // to their own thread.
-                UpdateFailed(this, e);
+                UpdateFailed?.Invoke(this, e);
                 Console.WriteLine(e);
             }
         }

@@ -196,6 +196,7 @@ namespace TORRIVAN
 
         private void Configurator_Load(object sender, EventArgs e)
         {
+            comManager.AddIsConnectedHandler(isConnectedHandler);
             try
             {
                 // Each enum value is cast to int and used directly as the combo index. The lists

@@ -36,6 +36,10 @@ namespace TORRIVAN
             AppDomain.CurrentDomain.AssemblyResolve += (sender, args) => {
                 string resourceName = new System.Reflection.AssemblyName(args.Name).Name + ".dll";
                 string resource = System.Array.Find(this.GetType().Assembly.GetManifestResourceNames(), element => element.EndsWith(resourceName));
+                if (resource == null)
+                {
+                    return null;
+                }
 
                 using (var stream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(resource))
                 {

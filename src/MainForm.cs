@@ -128,9 +128,8 @@ namespace TORRIVAN
                     progressBar.Invoke((MethodInvoker)delegate
                     {
                         progressBar.Visible = false;
+                        UseWaitCursor = false;
                     });
-
-                    UseWaitCursor = false;
 
                     labelFirmware.Invoke((MethodInvoker)delegate
                     {
@@ -180,11 +179,10 @@ namespace TORRIVAN
                         Console.WriteLine(exception.Message);
                     }
 
-                    UseWaitCursor = false;
-
                     progressBar.Invoke((MethodInvoker)delegate
                     {
                         progressBar.Visible = false;
+                        UseWaitCursor = false;
                     });
 
                     labelVersion.Invoke((MethodInvoker)delegate

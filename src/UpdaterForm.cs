@@ -12,6 +12,7 @@ namespace TORRIVAN
         MainForm parentForm;
 
         private EventHandler<bool> isConnectedHandler;
+        private ResolveEventHandler assemblyResolveHandler;
 
         public static string appName = "TORRIVAN_Updater";
         private UpdateFilesManager filesManager = new UpdateFilesManager();
@@ -21,12 +22,16 @@ namespace TORRIVAN
             // Referenced assemblies that cannot be found on disk are loaded from this assembly's
             // embedded resources. A resource is matched by a name ending in "<simple name>.dll",
             // and the first match in the manifest list is used.
-            AppDomain.CurrentDomain.AssemblyResolve += (sender, args) => {
+            assemblyResolveHandler = (sender, args) => {
                 String resourceName = new AssemblyName(args.Name).Name + ".dll";
                 var resourceNames = this.GetType().Assembly.GetManifestResourceNames();
                 var resource = Array.Find(resourceNames, element => {
                     return element.EndsWith(resourceName);
                 });
+                if (resource == null)
+                {
+                    return null;
+                }
 
                 using (var stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(resource))
                 {
@@ -35,6 +40,7 @@ namespace TORRIVAN
                   return Assembly.Load(assemblyData);
                 }
             };
+            AppDomain.CurrentDomain.AssemblyResolve += assemblyResolveHandler;
             this.comManager = comManager;
             this.parentForm = parentForm;
 
@@ -91,9 +97,9 @@ namespace TORRIVAN
 
                 EventHandler updateSuccesfull = (senderConnect, eConnect) =>
                 {
-                    this.UseWaitCursor = false;
                     this.progressBar.Invoke(new MethodInvoker(delegate ()
                     {
+                        this.UseWaitCursor = false;
                         this.progressBar.Visible = false;
                     }));
                     this.labelCheck.Invoke(new MethodInvoker(delegate ()
@@ -174,9 +180,9 @@ namespace TORRIVAN
                         Task.Run(() => MessageBox.Show(messageBoxText));
                     }
 
-                    this.UseWaitCursor = false; 
                     this.progressBar.Invoke(new MethodInvoker(delegate ()
                     {
+                        this.UseWaitCursor = false;
                         this.progressBar.Visible = false;
                     }));
 
@@ -235,7 +241,7 @@ namespace TORRIVAN
                     {
                         String fileName = openFileDialog.FileName;
                         filesManager.setManualSelectedFilePath(fileName);
-                        openFileDialog.OpenFile();
+                        openFileDialog.OpenFile().Dispose();
                         this.labelSelectedFileName.Text = fileName;
                         this.labelSelectedFileName.Visible = true;
                         ToggleAllButtons();
@@ -469,11 +475,12 @@ namespace TORRIVAN
 
         /// <summary>
         /// The connection handler is removed before control returns to the main form, so connection
-        /// events no longer reach this form's controls.
+        /// events no longer reach this form's controls; the assembly resolver no longer holds it.
         /// </summary>
         void returnToMainForm()
         {
             comManager.RemoveIsConnectedHandler(isConnectedHandler);
+            AppDomain.CurrentDomain.AssemblyResolve -= assemblyResolveHandler;
             parentForm.returnToMainForm();
         }
         /// <summary>

@@ -1,4 +1,6 @@
 using System.Drawing;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 using static TORRIVAN.Tests.Ui;
@@ -63,6 +65,39 @@ namespace TORRIVAN.Tests
                     Click(form, "buttonDemo");
                     WaitForMessage("Flash test runs");
                     WaitFor(() => box.Printed("test flash started"));
+                });
+            }
+        }
+
+        [Fact]
+        public void FactoryResetInRecoveryModeOpensThePortOnce()
+        {
+            using (var box = new Box())
+            {
+                Run(() =>
+                {
+                    var form = Open(Connect(box.Path, recoveryMode: true));
+                    Click(form, "buttonFactoryReset");
+                    WaitForMessage("Factory reset succesful");
+                    WaitFor(() => box.Printed("received: a"));
+                });
+            }
+        }
+
+        [Fact]
+        public void ConnectedLabelFollowsALostBox()
+        {
+            using (var box = new Box())
+            {
+                Run(() =>
+                {
+                    var main = Connect(box.Path);
+                    var form = Open(main);
+                    // The connect's own version read ends within half a second of its answer.
+                    Thread.Sleep(1000);
+                    box.Pause();
+                    Task.Run(() => Get<ComConnectionManager>(main, "comManager").LoadFirmwareVersion());
+                    WaitFor(() => !Get<Label>(form, "labelConnected").Visible);
                 });
             }
         }

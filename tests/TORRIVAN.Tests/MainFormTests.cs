@@ -44,6 +44,23 @@ namespace TORRIVAN.Tests
         }
 
         [Fact]
+        public void PortChosenAfterOpeningIsOpenedForTheNextWrite()
+        {
+            using (var first = new Box())
+            using (var second = new Box("/dev/ttyUSB6"))
+            {
+                var manager = new ComConnectionManager();
+                manager.subscribeToPort(new SerialPort());
+                manager.SetPortName(first.Path);
+                manager.Open();
+                manager.SetPortName(second.Path);
+                manager.Write("test\n");
+                Box.WaitFor(() => second.Printed("test flash started"));
+                manager.Close();
+            }
+        }
+
+        [Fact]
         public void ConnectWithoutBoxFailsAndReturnsToIdle()
         {
             Run(() =>

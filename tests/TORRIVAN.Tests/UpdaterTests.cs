@@ -1,5 +1,9 @@
+using System;
+using System.Globalization;
 using System.IO;
+using System.IO.Ports;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using static TORRIVAN.Tests.Ui;
@@ -140,6 +144,27 @@ namespace TORRIVAN.Tests
                 });
                 File.Delete(damaged);
             }
+        }
+
+        [Fact]
+        public void OpensUnderAGermanUiCulture()
+        {
+            Run(() =>
+            {
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo("de-DE");
+                new UpdaterForm(new MainForm(), new ComConnectionManager()).Show();
+            });
+        }
+
+        [Fact]
+        public void FailedUploadWithoutHandlersIsNotFatal()
+        {
+            object unhandled = null;
+            AppDomain.CurrentDomain.UnhandledException += (sender, e) => unhandled = e.ExceptionObject;
+            var manager = new ComConnectionManager();
+            manager.subscribeToPort(new SerialPort("/dev/ttyUSB5"));
+            manager.GetUpdater().uploadFile(Path.Combine(UpdateServer.Folder, "missing.hex"));
+            Assert.Null(unhandled);
         }
 
         [Fact]
